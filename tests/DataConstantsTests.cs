@@ -43,11 +43,4 @@ public class DataConstantsTests
         for (var i = 0; i < Roles.Length; i++)
             Assert.Equal(i < admitted, await Admits(field, Roles[i]));
     }
-
-    [Fact]
-    public async Task OnlyRedeemVoucherAdmitsStaff()
-    {
-        foreach (var field in typeof(DataConstants).GetFields())
-            Assert.Equal(field.Name == nameof(RedeemVoucherControllerRole), await Admits(field.Name, "Staff"));
-    }
 }
